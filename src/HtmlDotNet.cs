@@ -623,6 +623,16 @@ namespace KvHtmlWrapper
 
 
         /// <summary>
+        /// Opens the file in the engine and returns its document context, or -1 where the engine
+        /// cannot open it.
+        /// </summary>
+        public unsafe int extNetOpenDocument(string filePath)
+        {
+            return KvHtmlCWrapper.kvHtmlExptOpenDocument(m_pMyCObect, filePath);
+        }
+
+
+        /// <summary>
         /// Reads the main-file details of the document identified by docContextID into a temporary
         /// unmanaged record and returns a managed copy of them.
         /// </summary>
@@ -643,8 +653,9 @@ namespace KvHtmlWrapper
 
             //populate the return data here
             mainFileInfo.m_charset = new string(getCharSetString((int)pMainFileInfo->charset));
-            mainFileInfo.m_eSAdCharSet = new string(getDocClassString((int)pMainFileInfo->eSAdCharSet));
-            mainFileInfo.m_eSAdFormat = new string(getDocClassString((int)pMainFileInfo->eSAdFormat));
+            mainFileInfo.m_eSAdCharSet = new string(getCharSetString((int)pMainFileInfo->eSAdCharSet));
+            mainFileInfo.m_eSAdClass = new string(getDocClassString((int)pMainFileInfo->eSAdClass));
+            mainFileInfo.m_eSAdFormat = new string(getDocFormatString((int)pMainFileInfo->eSAdFormat));
             mainFileInfo.m_lAdVersion = (int)pMainFileInfo->lAdVersion;
             mainFileInfo.m_lAdAttributes = (int)pMainFileInfo->lAdAttributes;
             mainFileInfo.m_numSubFiles = (int)pMainFileInfo->NumSubFiles;

@@ -16,6 +16,12 @@ namespace KvHtmlWrapper
             return ((tagKVDocClass)nDocClass).ToString().ToCharArray();
         }
 
+        // tagKVDocFormat name of a document format code.
+        private char[] getDocFormatString(int nDocFormat)
+        {
+            return ((tagKVDocFormat)nDocFormat).ToString().ToCharArray();
+        }
+
         // Copies each name and value out of the unmanaged metadata record.
         private unsafe string[][] constructMetaInfo(tag_KVSubFileMetaData *pSubFileMetaData)
         {

@@ -66,4 +66,10 @@ namespace KvHtmlWrapper
     {
         KVDC_UNKNOWN, KVDC_TEXT, KVDC_ARCHIVE
     }
+
+    // Document formats that the engine reports (eSAdFormat).
+    public enum tagKVDocFormat
+    {
+        KVDF_UNKNOWN, KVDF_TEXT, KVDF_ZIP
+    }
 }

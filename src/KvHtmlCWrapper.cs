@@ -13,6 +13,9 @@ namespace KvHtmlWrapper
         public void* m_pState;
 
         [DllImport("KvHtmlCWrapper")]
+        public static extern int kvHtmlExptOpenDocument(KvHtmlCWrapper* pWrapper, string filePath);
+
+        [DllImport("KvHtmlCWrapper")]
         public static extern int kvHtmlExptGetDocInfo(KvHtmlCWrapper* pWrapper, int docContextID, KVNetMainFileInfoRec* pMainFileInfo);
 
         [DllImport("KvHtmlCWrapper")]
@@ -31,7 +34,7 @@ namespace KvHtmlWrapper
         public int charset;         // tagKVCharSet code of the file
         public int eSAdCharSet;     // tagKVCharSet code of the document type details
         public int eSAdClass;       // tagKVDocClass code
-        public int eSAdFormat;      // document format code
+        public int eSAdFormat;      // tagKVDocFormat code
         public int lAdVersion;
         public int lAdAttributes;   // tagKVAdAttributes bits
         public int NumSubFiles;
