@@ -4,8 +4,8 @@ namespace KvHtmlWrapper
 {
     /// <summary>
     /// Binding to the native HTML export engine, the library "KvHtmlCWrapper"
-    /// (libKvHtmlCWrapper.so). The struct holds the engine's state pointer; it starts null and the
-    /// engine sets it on the first document it opens.
+    /// (libKvHtmlCWrapper.so). The struct holds the engine's state pointer, which starts null and
+    /// which only the engine sets and frees.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
     public unsafe struct KvHtmlCWrapper
