@@ -18,9 +18,9 @@ namespace KvHtmlWrapper
         private unsafe KvHtmlCWrapper *m_pMyCObect;
 
         /* convert char * to .NET string */
-        private unsafe void kvCharA2String(sbyte* s, string ms)
+        private unsafe void kvCharA2String(sbyte* s, out string ms)
         {
-            System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)s);
+            ms = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)s);
         }
 
         /*convert  sbyte* to  array */
@@ -714,13 +714,14 @@ namespace KvHtmlWrapper
         /// </summary>
         protected virtual unsafe void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && m_pMyCObect != null)
             {
                 // The same order as in destroyCObject: shut the engine down through the pointer
-                // first, then free the memory that holds it.
+                // first, then free the memory that holds it. Clearing the pointer makes a second
+                // Dispose do nothing.
                 KvHtmlCWrapper.kvHtmlExptShutDown(m_pMyCObect);
-                if (m_pMyCObect != null)
-                    Marshal.FreeHGlobal((IntPtr)m_pMyCObect);
+                Marshal.FreeHGlobal((IntPtr)m_pMyCObect);
+                m_pMyCObect = null;
             }
         }
 

@@ -91,5 +91,6 @@ public class HtmlDotNetTests : IDisposable
         html.htmlExptShutDown();
         AssertDefaults(html.extGetMainFileInfo(docContextID));
         html.Dispose();
+        html.Dispose();
     }
 }
