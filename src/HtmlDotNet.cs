@@ -15,7 +15,7 @@ namespace KvHtmlWrapper
         /// constructor allocates it with AllocHGlobal, and only destroyCObject or Dispose(true)
         /// free it.
         /// </summary>
-        private unsafe KvHtmlCWrapper *m_pMyCObect;
+        private unsafe KvHtmlCWrapper *m_pMyCObject;
 
         /* convert char * to .NET string */
         private unsafe void kvCharA2String(sbyte* s, out string ms)
@@ -606,8 +606,8 @@ namespace KvHtmlWrapper
 
             // AllocHGlobal does not clear the memory it returns, so the struct is assigned its
             // default value right away, before the pointer reaches any native call.
-            m_pMyCObect = (KvHtmlCWrapper*)Marshal.AllocHGlobal(sizeof(KvHtmlCWrapper));
-            *m_pMyCObect = new KvHtmlCWrapper();
+            m_pMyCObject = (KvHtmlCWrapper*)Marshal.AllocHGlobal(sizeof(KvHtmlCWrapper));
+            *m_pMyCObject = new KvHtmlCWrapper();
         }
 
       
@@ -616,9 +616,9 @@ namespace KvHtmlWrapper
         {
             // Shutdown gets the pointer while the memory behind it is still allocated. It has to
             // run before FreeHGlobal, because the native side reads through that pointer.
-            KvHtmlCWrapper.kvHtmlExptShutDown(m_pMyCObect);
-            if (m_pMyCObect != null)
-                Marshal.FreeHGlobal((IntPtr)m_pMyCObect);
+            KvHtmlCWrapper.kvHtmlExptShutDown(m_pMyCObject);
+            if (m_pMyCObject != null)
+                Marshal.FreeHGlobal((IntPtr)m_pMyCObject);
         }
 
 
@@ -628,7 +628,7 @@ namespace KvHtmlWrapper
         /// </summary>
         public unsafe int extNetOpenDocument(string filePath)
         {
-            return KvHtmlCWrapper.kvHtmlExptOpenDocument(m_pMyCObect, filePath);
+            return KvHtmlCWrapper.kvHtmlExptOpenDocument(m_pMyCObject, filePath);
         }
 
 
@@ -646,7 +646,7 @@ namespace KvHtmlWrapper
             *pMainFileInfo = new KVNetMainFileInfoRec();
             // The engine fills the record in place. Every field is read after this call and before
             // the record is freed further down.
-            KvHtmlCWrapper.kvHtmlExptGetDocInfo(m_pMyCObect, docContextID, pMainFileInfo);
+            KvHtmlCWrapper.kvHtmlExptGetDocInfo(m_pMyCObject, docContextID, pMainFileInfo);
 
             ExtNetMainFileInfo mainFileInfo = new ExtNetMainFileInfo();
             
@@ -696,16 +696,16 @@ namespace KvHtmlWrapper
         {
             // Closes one document context on the engine. The wrapper object and the engine stay
             // alive, so other documents can still be used.
-            KvHtmlCWrapper.kvHtmlExptCloseDocument(m_pMyCObect, lExtContext);
+            KvHtmlCWrapper.kvHtmlExptCloseDocument(m_pMyCObject, lExtContext);
         }
 
         /// <summary>
-        /// Shuts the engine down but does not free m_pMyCObect. The memory stays allocated until
+        /// Shuts the engine down but does not free m_pMyCObject. The memory stays allocated until
         /// Dispose, which calls the native shutdown again before freeing it.
         /// </summary>
         public unsafe void htmlExptShutDown()
         {
-            KvHtmlCWrapper.kvHtmlExptShutDown(m_pMyCObect);
+            KvHtmlCWrapper.kvHtmlExptShutDown(m_pMyCObject);
         }
 
         /// <summary>
@@ -714,14 +714,14 @@ namespace KvHtmlWrapper
         /// </summary>
         protected virtual unsafe void Dispose(bool disposing)
         {
-            if (disposing && m_pMyCObect != null)
+            if (disposing && m_pMyCObject != null)
             {
                 // The same order as in destroyCObject: shut the engine down through the pointer
                 // first, then free the memory that holds it. Clearing the pointer makes a second
                 // Dispose do nothing.
-                KvHtmlCWrapper.kvHtmlExptShutDown(m_pMyCObect);
-                Marshal.FreeHGlobal((IntPtr)m_pMyCObect);
-                m_pMyCObect = null;
+                KvHtmlCWrapper.kvHtmlExptShutDown(m_pMyCObject);
+                Marshal.FreeHGlobal((IntPtr)m_pMyCObject);
+                m_pMyCObject = null;
             }
         }
 
