@@ -108,7 +108,7 @@ namespace KvHtmlWrapper
 
         //
         //Evaluate charset input e.g. KVCS_UTF8
-        private tagKVCharSet eValuateCharset(string szInputString)
+        private tagKVCharSet evaluateCharset(string szInputString)
         {
 
             //different comparison types
@@ -295,7 +295,7 @@ namespace KvHtmlWrapper
             // enum that nType selects.
             switch(nType)
             {
-                // These are the same names as in eValuateCharset, returned as int. When a charset
+                // These are the same names as in evaluateCharset, returned as int. When a charset
                 // name is added or removed, both lists must change together.
                 case 0:
                     {

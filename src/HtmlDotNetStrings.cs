@@ -4,7 +4,7 @@ namespace KvHtmlWrapper
 {
     public partial class HtmlDotNet
     {
-        // tagKVCharSet name of a charset code, the reverse of eValuateCharset.
+        // tagKVCharSet name of a charset code, the reverse of evaluateCharset.
         private char[] getCharSetString(int nCharSet)
         {
             return ((tagKVCharSet)nCharSet).ToString().ToCharArray();

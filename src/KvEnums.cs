@@ -1,7 +1,7 @@
 namespace KvHtmlWrapper
 {
     /// <summary>
-    /// Character sets, in the order that HtmlDotNet.eValuateCharset tests their names, so each
+    /// Character sets, in the order that HtmlDotNet.evaluateCharset tests their names, so each
     /// member's value is its place in that list.
     /// </summary>
     public enum tagKVCharSet
