@@ -20,7 +20,7 @@ namespace KvHtmlWrapper
         /* convert char * to .NET string */
         private unsafe void kvCharA2String(sbyte* s, out string ms)
         {
-            ms = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)s);
+            ms = Marshal.PtrToStringAnsi((IntPtr)s);
         }
 
         /*convert  sbyte* to  array */
@@ -567,7 +567,6 @@ namespace KvHtmlWrapper
 
                 case 4:
                     {
-                        szInputString.CompareTo("STYLESHEET_DISABLED"); //added for test purpose
                         if(0==szInputString.CompareTo("STYLESHEET_DISABLED"))
                             return ((int)tagKVStyleSheetLinkType.STYLESHEET_DISABLED);
                         if(0==szInputString.CompareTo("CSS_INLINE"))
@@ -652,13 +651,13 @@ namespace KvHtmlWrapper
             
 
             //populate the return data here
-            mainFileInfo.m_charset = new string(getCharSetString((int)pMainFileInfo->charset));
-            mainFileInfo.m_eSAdCharSet = new string(getCharSetString((int)pMainFileInfo->eSAdCharSet));
-            mainFileInfo.m_eSAdClass = new string(getDocClassString((int)pMainFileInfo->eSAdClass));
-            mainFileInfo.m_eSAdFormat = new string(getDocFormatString((int)pMainFileInfo->eSAdFormat));
-            mainFileInfo.m_lAdVersion = (int)pMainFileInfo->lAdVersion;
-            mainFileInfo.m_lAdAttributes = (int)pMainFileInfo->lAdAttributes;
-            mainFileInfo.m_numSubFiles = (int)pMainFileInfo->NumSubFiles;
+            mainFileInfo.m_charset = new string(getCharSetString(pMainFileInfo->charset));
+            mainFileInfo.m_eSAdCharSet = new string(getCharSetString(pMainFileInfo->eSAdCharSet));
+            mainFileInfo.m_eSAdClass = new string(getDocClassString(pMainFileInfo->eSAdClass));
+            mainFileInfo.m_eSAdFormat = new string(getDocFormatString(pMainFileInfo->eSAdFormat));
+            mainFileInfo.m_lAdVersion = pMainFileInfo->lAdVersion;
+            mainFileInfo.m_lAdAttributes = pMainFileInfo->lAdAttributes;
+            mainFileInfo.m_numSubFiles = pMainFileInfo->NumSubFiles;
 
             // Any nonzero value counts as little-endian; only an exact 0 means big-endian.
             if (pMainFileInfo->bLittleEndian == 0)
