@@ -651,10 +651,10 @@ namespace KvHtmlWrapper
             
 
             //populate the return data here
-            mainFileInfo.m_charset = new string(getCharSetString(pMainFileInfo->charset));
-            mainFileInfo.m_eSAdCharSet = new string(getCharSetString(pMainFileInfo->eSAdCharSet));
-            mainFileInfo.m_eSAdClass = new string(getDocClassString(pMainFileInfo->eSAdClass));
-            mainFileInfo.m_eSAdFormat = new string(getDocFormatString(pMainFileInfo->eSAdFormat));
+            mainFileInfo.m_charset = getCharSetString(pMainFileInfo->charset);
+            mainFileInfo.m_eSAdCharSet = getCharSetString(pMainFileInfo->eSAdCharSet);
+            mainFileInfo.m_eSAdClass = getDocClassString(pMainFileInfo->eSAdClass);
+            mainFileInfo.m_eSAdFormat = getDocFormatString(pMainFileInfo->eSAdFormat);
             mainFileInfo.m_lAdVersion = pMainFileInfo->lAdVersion;
             mainFileInfo.m_lAdAttributes = pMainFileInfo->lAdAttributes;
             mainFileInfo.m_numSubFiles = pMainFileInfo->NumSubFiles;

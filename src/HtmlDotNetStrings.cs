@@ -5,21 +5,21 @@ namespace KvHtmlWrapper
     public partial class HtmlDotNet
     {
         // tagKVCharSet name of a charset code, the reverse of evaluateCharset.
-        private char[] getCharSetString(int nCharSet)
+        private string getCharSetString(int nCharSet)
         {
-            return ((tagKVCharSet)nCharSet).ToString().ToCharArray();
+            return ((tagKVCharSet)nCharSet).ToString();
         }
 
         // tagKVDocClass name of a document class code.
-        private char[] getDocClassString(int nDocClass)
+        private string getDocClassString(int nDocClass)
         {
-            return ((tagKVDocClass)nDocClass).ToString().ToCharArray();
+            return ((tagKVDocClass)nDocClass).ToString();
         }
 
         // tagKVDocFormat name of a document format code.
-        private char[] getDocFormatString(int nDocFormat)
+        private string getDocFormatString(int nDocFormat)
         {
-            return ((tagKVDocFormat)nDocFormat).ToString().ToCharArray();
+            return ((tagKVDocFormat)nDocFormat).ToString();
         }
 
         // Copies each name and value out of the unmanaged metadata record.
